@@ -185,7 +185,7 @@ public class timer : MonoBehaviour {
 			"MI", "KA", "KI", "MO", "RI", "E", "SI", "NO", "TA", "KU", "HI", "NO", "YO", "RU", "HA", "MO", "E", "HI", "RU", "HA", "KI", "E", "TU", "TU", "MO", "NO", "WO", "KO", "SO", "O", "MO", "HE"
 		},
 		new string[] {
-			"KI", "MI", "GA", "TA", "ME", "O", "IS", "SI", "KA", "RA", "SA", "RI", "SI", "I", "NI", "TI", "SA", "HE", "NA", "KA", "KU", "MO", "KA", "NA", "TO", "O", "MO", "HI", "KE", "RU", "KA", "NA"
+			"KI", "MI", "GA", "TA", "ME", "O", "SI", "KA", "RA", "SA", "RI", "SI", "I", "NI", "TI", "SA", "HE", "NA", "KA", "KU", "MO", "KA", "NA", "TO", "O", "MO", "HI", "KE", "RU", "KA", "NA"
 		},
 		new string[] {
 			"KA", "KU", "TO", "TA", "NI", "E", "YA", "HA", "I", "HU", "KI", "NO", "SA", "SI", "MO", "KU", "SA", "SA", "SI", "MO", "SI", "RA", "SI", "NA", "MO", "YU", "RU", "O", "MO", "HI", "WO"
@@ -251,7 +251,7 @@ public class timer : MonoBehaviour {
 			"YU", "U", "SA", "RE", "HA", "KA", "TO", "TA", "NO", "I", "NA", "HA", "O", "TO", "TU", "RE", "TE", "A", "SI", "NO", "MA", "RO", "YA", "NI", "A", "KI", "KA", "SE", "SO", "HU", "KU"
 		},
 		new string[] {
-			"O", "TO", "NI", "KI", "KU", "TA", "KA", "SI", "NO", "HA", "MA", "NO", "", "TA", "NA", "MI", "HA", "KA", "KE", "SI", "YA", "SO", "TE", "NO", "NU", "RE", "MO", "KO", "SO", "SU", "RE"
+			"O", "TO", "NI", "KI", "KU", "TA", "KA", "SI", "NO", "HA", "MA", "NO", "A", "TA", "NA", "MI", "HA", "KA", "KE", "SI", "YA", "SO", "TE", "NO", "NU", "RE", "MO", "KO", "SO", "SU", "RE"
 		},
 		new string[] {
 			"TA", "KA", "SA", "KO", "NO", "WO", "NO", "HE", "NO", "SA", "KU", "RA", "SA", "KI", "NI", "KE", "RI", "TO", "YA", "MA", "NO", "KA", "SU", "MI", "TA", "TA", "SU", "MO", "A", "RA", "NA", "MU"
@@ -263,7 +263,7 @@ public class timer : MonoBehaviour {
 			"TI", "KI", "RI", "O", "KI", "SI", "SA", "SE", "MO", "KA", "TU", "YU", "WO", "I", "NO", "TI", "NI", "TE", "A", "HA", "RE", "KO", "TO", "SI", "NO", "A", "KI", "MO", "I", "NU", "ME", "RI"
 		},
 		new string[] {
-			"WA", "TA", "NO", "AH", "RA", "KO", "KI", "I", "TE", "TE", "MI", "RE", "HA", "HI", "SA", "KA", "TA", "NO", "KU", "MO", "WI", "NI", "MA", "KA", "HU", "O", "KI", "TU", "SI", "RA", "NA", "MI"
+			"WA", "TA", "NO", "HA", "RA", "KO", "KI", "I", "TE", "TE", "MI", "RE", "HA", "HI", "SA", "KA", "TA", "NO", "KU", "MO", "WI", "NI", "MA", "KA", "HU", "O", "KI", "TU", "SI", "RA", "NA", "MI"
 		},
 		new string[] {
 			"SE", "WO", "HA", "YA", "MI", "I", "WA", "NI", "SE", "KA", "RU", "RU", "TA", "KI", "KA", "HA", "NO", "WA", "RE", "TE", "MO", "SU", "WE", "NI", "A", "HA", "MU", "TO", "SO", "MO", "O", "HU"
