@@ -146,9 +146,9 @@ namespace UnityEngine
         /// <summary>Calls a message by name, private ones too, on a script that has it.</summary>
         internal static void Send(Component c, string message, params object[] args)
         {
-            if (c is MonoBehaviour && Find(c, message) != null)
+            if (c is MonoBehaviour)
             {
-                Call(c, message, args);
+                Find(c, message)?.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
             }
         }
 

@@ -154,7 +154,7 @@ namespace UnityEngine
             {
                 body.Step(step);
             }
-            List<GameObject> colliding = Colliding().ToList();
+            List<GameObject> colliding = Colliding();
             HashSet<(GameObject, GameObject)> touching = new HashSet<(GameObject, GameObject)>();
             for (int i = 0; i < colliding.Count; i++)
             {
@@ -184,7 +184,7 @@ namespace UnityEngine
             contacts.UnionWith(touching);
         }
 
-        static IEnumerable<GameObject> Colliding()
+        static List<GameObject> Colliding()
         {
             return Engine.scene.Where(o => o.active && o.GetComponent<Collider>() != null).ToList();
         }
