@@ -51,11 +51,12 @@ public class boal : MonoBehaviour
         // Stored statically so bakuhatu can spawn the explosion where the ball is.
         playerPos = transform.position;
 
-        // The isGameOver guard makes the retry and cancel steps run once.
+        // The isGameOver guard makes the pause, retry and cancel steps run once.
         if (transform.position.y >= 5.7 && !isGameOver)
         {
             isGameOver = true;
             saveCnt = timer.timecount;
+            Time.timeScale = 0f;
             Retry.SetActive(true);
             CancelInvoke();
         }
@@ -64,7 +65,6 @@ public class boal : MonoBehaviour
         if (isGameOver)
         {
             timer.timecount = saveCnt;
-            Time.timeScale = 0f;
             // firstGameOver keeps the game over sound from replaying each frame.
             if (!firstGameOver)
             {

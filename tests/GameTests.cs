@@ -302,9 +302,9 @@ public class GameTests
         Host.Run("ball 0 6");
         Host.Step();
         Host.Click("retry");
-        Assert.Equal(1, Time.timeScale);
         Host.Step();
         Assert.Equal("title", SceneManager.current);
+        Assert.Equal(1, Time.timeScale);
         Assert.DoesNotContain(old, Object.FindObjectsOfType<ConfigInfo>());
         Assert.True(Config.isJapanese);
     }
