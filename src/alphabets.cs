@@ -10,7 +10,7 @@ public class alphabets : MonoBehaviour
     {
         addtime = 1f;
     //エンティティの位置を-5yと-3~3xの間の値でランダムで決定
-    transform.position = new Vector3(Random.Range(-3, 3), -5f, 0f);
+    transform.position = new Vector3(Random.Range(-3, 4), -5f, 0f);
     }
 
     // Update is called once per frame

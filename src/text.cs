@@ -19,7 +19,7 @@ public class text : MonoBehaviour
         b = GetComponent<boal>();
 
         //エンティティの位置を-5yと-3~3xの間の値でランダムで決定
-        transform.position = new Vector3(Random.Range(-3, 3), -5f, 0f);
+        transform.position = new Vector3(Random.Range(-3, 4), -5f, 0f);
 
     }
 

@@ -760,9 +760,9 @@ public class timer : MonoBehaviour {
 				// The syllable string is the key into hiraganadic, so it must equal a prefab name
 				// in hiragana exactly, letter case included. A string with no matching prefab
 				// makes the indexer throw KeyNotFoundException. Both Range arguments are ints, so
-				// the int overload runs and its upper bound is exclusive: tokens appear at whole x
-				// positions from -3 to 2, at y = -5.
-				GameObject gameobject = (GameObject)Instantiate (hiraganadic[quiz[quizNum][quizindex]], new Vector3 (Random.Range (-3, 3), -5, 0), Quaternion.identity);
+				// the int overload runs and its upper bound is exclusive, hence 4: tokens appear at
+				// whole x positions from -3 to 3, at y = -5.
+				GameObject gameobject = (GameObject)Instantiate (hiraganadic[quiz[quizNum][quizindex]], new Vector3 (Random.Range (-3, 4), -5, 0), Quaternion.identity);
 
 				// The scale is set on the clone and replaces whatever scale the prefab carries.
 				gameobject.transform.localScale = new Vector3 (6, 6, 8);
@@ -809,7 +809,7 @@ public class timer : MonoBehaviour {
 				
 				// alphabetprefab must carry an alphabets component, because GetComponent on the
 				// next line is used without a null check.
-				GameObject gameobject =(GameObject)Instantiate (alphabetprefab, new Vector3 (Random.Range (-3, 3), -5, 0), Quaternion.identity);
+				GameObject gameobject =(GameObject)Instantiate (alphabetprefab, new Vector3 (Random.Range (-3, 4), -5, 0), Quaternion.identity);
 			
 				// The whole word goes to CreatWord as one string, punctuation included, so each
 				// English token carries a word rather than a syllable.
@@ -880,11 +880,11 @@ public class timer : MonoBehaviour {
 
 	/// <summary>
 	/// Called only through InvokeRepeating. Uses the same int Range as the syllable tokens, so x
-	/// runs from -3 to 2. Cards sit at z = 5, five units further along z than the tokens at z = 0.
+	/// runs from -3 to 3. Cards sit at z = 5, five units further along z than the tokens at z = 0.
 	/// </summary>
 	void SpawnKard () {
 
-		GameObject gameobject = (GameObject)Instantiate (card, new Vector3 (UnityEngine.Random.Range (-3, 3), -5, 5), Quaternion.identity);
+		GameObject gameobject = (GameObject)Instantiate (card, new Vector3 (UnityEngine.Random.Range (-3, 4), -5, 5), Quaternion.identity);
 		sm.playSE ("Tonogadeta");
 
 	}
